@@ -42,24 +42,20 @@ public class Form1Tests : IDisposable
         return Enumerable.Range(0, 10).Select(p => (uint)Enumerable.Range(0, 24).Where(k => bits[card, 24 * p + k]).Sum(k => 1 << k)).ToArray();
     }
 
-    private uint[] Counter()
+    /// <summary>The counter bytes of part <paramref name="p"/>: its array and the index of its lowest byte.</summary>
+    private (byte[] bytes, int low) Slot(int p) => (Field<byte[]>(p < 5 ? "nUD10" : "nUD20"), 3 * (p % 5) + 1);
+
+    private uint[] Counter() => Enumerable.Range(0, 10).Select(p =>
     {
-        byte[] low = Field<byte[]>("nUD10"), high = Field<byte[]>("nUD20");
-        return Enumerable.Range(0, 10).Select(p =>
-        {
-            byte[] b = p < 5 ? low : high;
-            int i = 3 * (p % 5) + 1;
-            return (uint)(b[i] | b[i + 1] << 8 | b[i + 2] << 16);
-        }).ToArray();
-    }
+        (byte[] b, int i) = Slot(p);
+        return (uint)(b[i] | b[i + 1] << 8 | b[i + 2] << 16);
+    }).ToArray();
 
     private void SetCounter(params uint[] parts)
     {
-        byte[] low = Field<byte[]>("nUD10"), high = Field<byte[]>("nUD20");
         for (int p = 0; p < 10; p++)
         {
-            byte[] b = p < 5 ? low : high;
-            int i = 3 * (p % 5) + 1;
+            (byte[] b, int i) = Slot(p);
             b[i] = (byte)parts[p];
             b[i + 1] = (byte)(parts[p] >> 8);
             b[i + 2] = (byte)(parts[p] >> 16);
