@@ -417,7 +417,7 @@ namespace T_310_Schlüssel
                     bt_Start.Enabled = true;
                 }
                 bo_buttonStart = true;
-                clear(sender, e, bo_buttonStart);
+                clear(sender, e, false);
                 bt_Start.Text = "Start";
                 bt_first.Enabled = false;
                 bt_last.Enabled = false;
