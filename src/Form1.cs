@@ -41,7 +41,7 @@ namespace T_310_Schlüssel
         /// Every Next() call in this form goes through CryptoZufall; callers keep only the low byte
         /// or the low five bits of the result.
         /// </summary>
-        System.Random rand_myZufall = new CryptoZufall();
+        Random rand_myZufall = new CryptoZufall();
         /// <summary>
         /// True while the Start button means Start; bt_Start_Click flips it on each press.
         /// </summary>
@@ -75,7 +75,7 @@ namespace T_310_Schlüssel
         /// <summary>
         /// Zufallsgenerator auf Basis eines kryptografischen Generators.
         /// </summary>
-        private class CryptoZufall : System.Random
+        private class CryptoZufall : Random
         {
             /// <summary>
             /// One provider per instance, shared by every Next() call.
@@ -108,7 +108,7 @@ namespace T_310_Schlüssel
             bool parityOk = false;
             for (byte j = 0; j < 24; j++)
             {
-                if (((uint)i_TeilKey & i_bitweiserAnd) > 0)
+                if ((i_TeilKey & i_bitweiserAnd) > 0)
                 {
                     if (parityOk == true)
                     {
@@ -286,10 +286,8 @@ namespace T_310_Schlüssel
                     u32_TeilKey[i, 9] <<= 8;
                     u32_TeilKey[i, 9] += u8_random2[i, 13];
                 } while (KeyParity(u32_TeilKey[i, 9]) == false);
-                {
-                    // Advances to the next card; the loop ends after card 14.
-                    i_viewKey++;
-                }
+                // Advances to the next card; the loop ends after card 14.
+                i_viewKey++;
             }
 
 
@@ -488,7 +486,7 @@ namespace T_310_Schlüssel
             {
                 while (x > 74)
                 {
-                    if (s_bit[i_viewKey - 1, (int)i] == true)
+                    if (s_bit[i_viewKey - 1, i] == true)
                     {
                         g.FillRectangle(sB, new Rectangle(x, y, 8, 17));
                     }
@@ -505,7 +503,7 @@ namespace T_310_Schlüssel
             {
                 while (x > 74)
                 {
-                    if (s_bit[i_viewKey - 1, (int)i] == true)
+                    if (s_bit[i_viewKey - 1, i] == true)
                     {
                         g.FillRectangle(sB, new Rectangle(x, y, 8, 17));
                     }
