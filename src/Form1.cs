@@ -368,20 +368,20 @@ namespace T_310_Schlüssel
         /// <summary>
         /// Schaltet Buttons für den Zufallsschlüssel aus, bzw wieder an.
         /// </summary>
-        /// <param name="falschWahr">true equals Buttons Enabled </param>
-        private void buttonZufall(object sender, EventArgs e, bool falschWahr)
+        /// <param name="enabled">true equals Buttons Enabled </param>
+        private void buttonZufall(object sender, EventArgs e, bool enabled)
         {
             // Callers pass false before stepping the counter and true afterwards, so the
             // sequential buttons and both mode switches are disabled while steps run. The
             // navigation buttons and Start are handled by the callers themselves.
-            bt_next.Enabled = falschWahr;
-            bt_next_tausend.Enabled = falschWahr;
-            bt_next100.Enabled = falschWahr;
-            bt_init.Enabled = falschWahr;
-            bt_init1.Enabled = falschWahr;
-            rB_fortlaufend.Enabled = falschWahr;
-            rB_zufall.Enabled = falschWahr;
-            bt_plus10.Enabled = falschWahr;
+            bt_next.Enabled = enabled;
+            bt_next_tausend.Enabled = enabled;
+            bt_next100.Enabled = enabled;
+            bt_init.Enabled = enabled;
+            bt_init1.Enabled = enabled;
+            rB_fortlaufend.Enabled = enabled;
+            rB_zufall.Enabled = enabled;
+            bt_plus10.Enabled = enabled;
         }
         /// <summary>
         /// Toggles between generating a fresh set of cards and wiping the display, with
@@ -682,9 +682,9 @@ namespace T_310_Schlüssel
         /// </summary>
         private void bt_next_Click(object sender, EventArgs e)
         {
-            bool[] trueFalse = new bool[11];
+            bool[] parityOk = new bool[11];
             byte i, k = 0;
-            uint[] myTastenCodeAlt = new uint[10];
+            uint[] u32_TeilKey = new uint[10];
 
             // Locks the sequential controls; they are unlocked again at the end only when rufer is
             // false.
@@ -820,28 +820,28 @@ namespace T_310_Schlüssel
 
                 // Reassembles the parts like bt_KeyGenerator_Click, highest byte index most
                 // significant; for example, nUD10[1..3] = 1, 0, 0 gives part 0 = 0x000001.
-                myTastenCodeAlt[0] = nUD10[3]; myTastenCodeAlt[0] <<= 8; myTastenCodeAlt[0] += nUD10[2]; myTastenCodeAlt[0] <<= 8; myTastenCodeAlt[0] += nUD10[1];
-                myTastenCodeAlt[1] = nUD10[6]; myTastenCodeAlt[1] <<= 8; myTastenCodeAlt[1] += nUD10[5]; myTastenCodeAlt[1] <<= 8; myTastenCodeAlt[1] += nUD10[4];
-                myTastenCodeAlt[2] = nUD10[9]; myTastenCodeAlt[2] <<= 8; myTastenCodeAlt[2] += nUD10[8]; myTastenCodeAlt[2] <<= 8; myTastenCodeAlt[2] += nUD10[7];
-                myTastenCodeAlt[3] = nUD10[12]; myTastenCodeAlt[3] <<= 8; myTastenCodeAlt[3] += nUD10[11]; myTastenCodeAlt[3] <<= 8; myTastenCodeAlt[3] += nUD10[10];
-                myTastenCodeAlt[4] = nUD10[15]; myTastenCodeAlt[4] <<= 8; myTastenCodeAlt[4] += nUD10[14]; myTastenCodeAlt[4] <<= 8; myTastenCodeAlt[4] += nUD10[13];
+                u32_TeilKey[0] = nUD10[3]; u32_TeilKey[0] <<= 8; u32_TeilKey[0] += nUD10[2]; u32_TeilKey[0] <<= 8; u32_TeilKey[0] += nUD10[1];
+                u32_TeilKey[1] = nUD10[6]; u32_TeilKey[1] <<= 8; u32_TeilKey[1] += nUD10[5]; u32_TeilKey[1] <<= 8; u32_TeilKey[1] += nUD10[4];
+                u32_TeilKey[2] = nUD10[9]; u32_TeilKey[2] <<= 8; u32_TeilKey[2] += nUD10[8]; u32_TeilKey[2] <<= 8; u32_TeilKey[2] += nUD10[7];
+                u32_TeilKey[3] = nUD10[12]; u32_TeilKey[3] <<= 8; u32_TeilKey[3] += nUD10[11]; u32_TeilKey[3] <<= 8; u32_TeilKey[3] += nUD10[10];
+                u32_TeilKey[4] = nUD10[15]; u32_TeilKey[4] <<= 8; u32_TeilKey[4] += nUD10[14]; u32_TeilKey[4] <<= 8; u32_TeilKey[4] += nUD10[13];
 
-                myTastenCodeAlt[5] = nUD20[3]; myTastenCodeAlt[5] <<= 8; myTastenCodeAlt[5] += nUD20[2]; myTastenCodeAlt[5] <<= 8; myTastenCodeAlt[5] += nUD20[1];
-                myTastenCodeAlt[6] = nUD20[6]; myTastenCodeAlt[6] <<= 8; myTastenCodeAlt[6] += nUD20[5]; myTastenCodeAlt[6] <<= 8; myTastenCodeAlt[6] += nUD20[4];
-                myTastenCodeAlt[7] = nUD20[9]; myTastenCodeAlt[7] <<= 8; myTastenCodeAlt[7] += nUD20[8]; myTastenCodeAlt[7] <<= 8; myTastenCodeAlt[7] += nUD20[7];
-                myTastenCodeAlt[8] = nUD20[12]; myTastenCodeAlt[8] <<= 8; myTastenCodeAlt[8] += nUD20[11]; myTastenCodeAlt[8] <<= 8; myTastenCodeAlt[8] += nUD20[10];
-                myTastenCodeAlt[9] = nUD20[15]; myTastenCodeAlt[9] <<= 8; myTastenCodeAlt[9] += nUD20[14]; myTastenCodeAlt[9] <<= 8; myTastenCodeAlt[9] += nUD20[13];
+                u32_TeilKey[5] = nUD20[3]; u32_TeilKey[5] <<= 8; u32_TeilKey[5] += nUD20[2]; u32_TeilKey[5] <<= 8; u32_TeilKey[5] += nUD20[1];
+                u32_TeilKey[6] = nUD20[6]; u32_TeilKey[6] <<= 8; u32_TeilKey[6] += nUD20[5]; u32_TeilKey[6] <<= 8; u32_TeilKey[6] += nUD20[4];
+                u32_TeilKey[7] = nUD20[9]; u32_TeilKey[7] <<= 8; u32_TeilKey[7] += nUD20[8]; u32_TeilKey[7] <<= 8; u32_TeilKey[7] += nUD20[7];
+                u32_TeilKey[8] = nUD20[12]; u32_TeilKey[8] <<= 8; u32_TeilKey[8] += nUD20[11]; u32_TeilKey[8] <<= 8; u32_TeilKey[8] += nUD20[10];
+                u32_TeilKey[9] = nUD20[15]; u32_TeilKey[9] <<= 8; u32_TeilKey[9] += nUD20[14]; u32_TeilKey[9] <<= 8; u32_TeilKey[9] += nUD20[13];
                 // Between carries only part 0 changes. When part 0 wraps from 0xFFFFFF, the carry
                 // changes part 1; if that part now has even parity, the loop runs through all 2^24
                 // values of part 0 again before the next carry.
                 for (k = 0; k < 10; k++)
                 {
-                    trueFalse[k] = KeyParity(myTastenCodeAlt[k]);
+                    parityOk[k] = KeyParity(u32_TeilKey[k]);
                 }
 
                 // True only if all ten parity checks passed.
-                trueFalse[10] = trueFalse[0] & trueFalse[1] & trueFalse[2] & trueFalse[3] & trueFalse[4] & trueFalse[5] & trueFalse[6] & trueFalse[7] & trueFalse[8] & trueFalse[9];
-            } while (trueFalse[10] == false);
+                parityOk[10] = parityOk[0] & parityOk[1] & parityOk[2] & parityOk[3] & parityOk[4] & parityOk[5] & parityOk[6] & parityOk[7] & parityOk[8] & parityOk[9];
+            } while (parityOk[10] == false);
 
             // Same bit layout as in bt_KeyGenerator_Click: bit i of part k goes to s_bit[0, 24*k +
             // i].
@@ -850,7 +850,7 @@ namespace T_310_Schlüssel
                 uint i_bitweiserAnd = 1;
                 for (i = 0; i < 24; i++)
                 {
-                    if ((i_bitweiserAnd & myTastenCodeAlt[k]) == 0)
+                    if ((i_bitweiserAnd & u32_TeilKey[k]) == 0)
                     {
                         s_bit[0, i + (24 * k)] = false;
                     }
